@@ -10,8 +10,6 @@ using System.ComponentModel;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.Runtime.InteropServices.ComTypes;
-using WebView2.DevTools.Dom;
-using Microsoft.Web.WebView2.Core.DevToolsProtocolExtension;
 
 
 namespace Obsalin

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Serenity;
 using Sunny.UI;
 using Newtonsoft.Json;
 using System.Diagnostics;
-using Serenity.Services;
 
 namespace Obsalin
 {
@@ -142,7 +140,7 @@ namespace Obsalin
                 Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
                 Session.Cfg.FilterUrls = FilterUrls.Text;
 
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
             }
             catch (Exception ex)
             {
@@ -186,7 +184,7 @@ namespace Obsalin
             LblOptions.Text = T.Options;
             IsSaveOnlyHasPhone.Text = T.IsSaveOnlyHasPhone;
             LblInterval.Text = T.Interval;
-            LblIntervalList.Text = T.GetDetail;
+            LblIntervalList.Text = T.GetList;
             LblIntervalNextPage.Text = T.NextPage;
             LblIntervalDetail.Text = T.GetDetail;
             LblSecond1.Text = T.Seconds;
