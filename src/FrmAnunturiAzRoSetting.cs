@@ -132,12 +132,15 @@ namespace Obsalin
 
                 Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
 				num = 3;
-				Session.Cfg.IntervalListMin = Convert.ToInt32(IntervalListMin.Text);
-                Session.Cfg.IntervalListMax = Convert.ToInt32(IntervalListMax.Text);
-                Session.Cfg.IntervalNextPageMin = Convert.ToInt32(IntervalNextPageMin.Text);
-                Session.Cfg.IntervalNextPageMax = Convert.ToInt32(IntervalNextPageMax.Text);
-                Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text);
-                Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
+				int listMin = Convert.ToInt32(IntervalListMin.Text), listMax = Convert.ToInt32(IntervalListMax.Text),
+                    nextPageMin = Convert.ToInt32(IntervalNextPageMin.Text), nextPageMax = Convert.ToInt32(IntervalNextPageMax.Text),
+                    detailMin = Convert.ToInt32(IntervalDetailMin.Text), detailMax = Convert.ToInt32(IntervalDetailMax.Text);
+				Session.Cfg.IntervalListMin = listMin;
+                Session.Cfg.IntervalListMax = listMax;
+                Session.Cfg.IntervalNextPageMin = nextPageMin;
+                Session.Cfg.IntervalNextPageMax = nextPageMax;
+                Session.Cfg.IntervalDetailMin = detailMin;
+                Session.Cfg.IntervalDetailMax = detailMax;
                 Session.Cfg.FilterUrls = FilterUrls.Text;
 
                 Session.LastUpdate = DateTime.UtcNow;
@@ -145,6 +148,7 @@ namespace Obsalin
             catch (Exception ex)
             {
 				App.Debug(string.Format(Module1.SERT("ᔴᔆᔑᔂᕇᔔᔂᔓᔓᔎᔉᔀᕇᔔᔓᔂᔗᕇᔜᕗᔚᕇᕝᕇᔜᕖᔚ", 92280167), num, ex.Message), Module1.SERT("緜緻緳緺", 1839562133));
+				DialogResult = DialogResult.None;
             }
         }
 

@@ -106,7 +106,7 @@ public class FrmAnunturiAzRoSettingTests
     }
 
     [Fact]
-    public void OkWithAFieldThatIsNotANumberLogsAndKeepsTheRest()
+    public void OkWithAFieldThatIsNotANumberLogsKeepsTheDialogOpenAndSavesNoInterval()
     {
         var session = new AppSession("a", "a", Custom());
         var form = Open(session);
@@ -119,7 +119,8 @@ public class FrmAnunturiAzRoSettingTests
         try { Click(form, "btnOK"); }
         finally { Console.SetOut(stdout); }
         Assert.NotEmpty(output.ToString());
-        Assert.Equal(9, session.Cfg.IntervalListMax);
+        Assert.Equal(DialogResult.None, form.DialogResult);
+        Assert.Equal(3, session.Cfg.IntervalListMax);
         Assert.Equal(4, session.Cfg.IntervalNextPageMin);
         Assert.Equal(7, session.Cfg.IntervalDetailMax);
     }
