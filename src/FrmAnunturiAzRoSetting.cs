@@ -11,7 +11,7 @@ namespace Obsalin
     public partial class FrmAnunturiAzRoSetting : UIEditForm
     {
         private AppSession Session;
-        private bool SdhInit;
+        private bool IsInitialized;
         private System.ComponentModel.IContainer components;
         private UITabControl Tab1;
         private TabPage TabOptions;
@@ -50,7 +50,7 @@ namespace Obsalin
 
         public FrmAnunturiAzRoSetting(AppSession session)
         {
-            SdhInit = false;
+            IsInitialized = false;
             components = null;
             InitializeComponent();
             LblLogin.Enabled = false;
@@ -67,14 +67,14 @@ namespace Obsalin
         private void PhoneFormat_SelectedIndexChanged(object sender, EventArgs e)
         {
             Session.Cfg.PhoneFormat = PhoneFormat.Text;
-            if (SdhInit)
+            if (IsInitialized)
                 SetFilterPhoneInitial();
         }
 
         private void FrmAnunturiAzRoSetting_Load(object sender, EventArgs e)
         {
             SetCfg(Session.Cfg);
-            SdhInit = true;
+            IsInitialized = true;
             SetFilterPhoneInitial();
         }
 
@@ -91,13 +91,13 @@ namespace Obsalin
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-			int num = 0;
+			int step = 0;
             try
             {
-				num = 1;
+				step = 1;
 				Session.Cfg.PhoneFormat = PhoneFormat.Text;
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
-				num = 2;
+				step = 2;
 				if (IntervalListMin.Text == Module1.SERT("ㄧ", 1793470743))
                 {
 					IntervalListMin.Text = Module1.SERT("\uEBE4", 924904405);
@@ -131,7 +131,7 @@ namespace Obsalin
                 }
 
                 Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
-				num = 3;
+				step = 3;
 				int listMin = Convert.ToInt32(IntervalListMin.Text), listMax = Convert.ToInt32(IntervalListMax.Text),
                     nextPageMin = Convert.ToInt32(IntervalNextPageMin.Text), nextPageMax = Convert.ToInt32(IntervalNextPageMax.Text),
                     detailMin = Convert.ToInt32(IntervalDetailMin.Text), detailMax = Convert.ToInt32(IntervalDetailMax.Text);
@@ -147,7 +147,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-				App.Debug(string.Format(Module1.SERT("ᔴᔆᔑᔂᕇᔔᔂᔓᔓᔎᔉᔀᕇᔔᔓᔂᔗᕇᔜᕗᔚᕇᕝᕇᔜᕖᔚ", 92280167), num, ex.Message), Module1.SERT("緜緻緳緺", 1839562133));
+				App.Debug(string.Format(Module1.SERT("ᔴᔆᔑᔂᕇᔔᔂᔓᔓᔎᔉᔀᕇᔔᔓᔂᔗᕇᔜᕗᔚᕇᕝᕇᔜᕖᔚ", 92280167), step, ex.Message), Module1.SERT("緜緻緳緺", 1839562133));
 				DialogResult = DialogResult.None;
             }
         }
@@ -155,7 +155,7 @@ namespace Obsalin
 
         private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
         {
-			if (SdhInit)
+			if (IsInitialized)
 				SetFilterPhoneInitial();
         }
 
@@ -200,7 +200,7 @@ namespace Obsalin
 
         public void SetFilterPhoneInitial()
         {
-            var yy = Module1.SERT("", 504860752);
+            var samplesText = Module1.SERT("", 504860752);
             try
             {
                 FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace(Module1.SERT("恁", 1799774310), "");
@@ -211,13 +211,13 @@ namespace Obsalin
                     var pattern = StringHelper.GetBetween(PhoneFormat.Text, Module1.SERT("䙭", 1502889541), Module1.SERT("垗", 1117083582));
                     if (string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
                     {
-                        var prezentinda = FilterPhoneInitial.Text.Split(Module1.SERT("믾", 418888645), StringSplitOptions.None);
-                        List<string> initiale = new List<string>();
-						foreach (var s in prezentinda)
+                        var initials = FilterPhoneInitial.Text.Split(Module1.SERT("믾", 418888645), StringSplitOptions.None);
+                        List<string> samples = new List<string>();
+						foreach (var s in initials)
                         {
-                            initiale.Add(pattern + s + Module1.SERT("ꄎꄎ", 33464694));
+                            samples.Add(pattern + s + Module1.SERT("ꄎꄎ", 33464694));
                         }
-                        yy = string.Join(Module1.SERT("ﱖﱚ", 995163258), initiale);
+                        samplesText = string.Join(Module1.SERT("ﱖﱚ", 995163258), samples);
                     }
                 }
             }
@@ -226,7 +226,7 @@ namespace Obsalin
                 App.Debug(Module1.SERT("", 1068814051) + ex.Message, Module1.SERT("츕츢츢츿츢", 696372816));
             }
 
-            FilterPhoneInitialInfo.Text = yy + Module1.SERT("⺓⺝", 1187262141) + CT.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = samplesText + Module1.SERT("⺓⺝", 1187262141) + CT.Current.PhoneInitial;
         }
 
         protected override void Dispose(bool disposing)
