@@ -50,7 +50,6 @@ namespace Obsalin
 
         public FrmAnunturiAzRoSetting(AppSession session)
         {
-            IsInitialized = false;
             components = null;
             InitializeComponent();
             LblLogin.Enabled = false;
@@ -80,8 +79,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            AppSettings cfg = new AppSettings();
-            SetCfg(cfg);
+            SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
