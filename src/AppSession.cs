@@ -6,10 +6,6 @@
  */
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Net.NetworkInformation;
-using System.Windows.Forms;
-using System.Runtime.InteropServices.ComTypes;
 
 
 namespace Obsalin
